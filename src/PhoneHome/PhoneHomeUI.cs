@@ -128,8 +128,6 @@ namespace PhoneHome
             config = configuration;
             fault = faultReport;
 
-            // Set before InitializeComponent and setLanguage so both run under this UI culture.
-            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("fr-FR");
             InitializeComponent();
             fault.LanguageId = localizedString.setLanguage();
             LoadCommonStrings();
@@ -450,6 +448,8 @@ namespace PhoneHome
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = false;
             this.btnCancel.Click += new EventHandler(this.CancelClick);
+            this.btnCancel.MouseEnter += new EventHandler(this.MouseEnterButton);
+            this.btnCancel.MouseLeave += new EventHandler(this.MouseLeaveButton);
             // 
             // btnSend
             // 
@@ -467,6 +467,8 @@ namespace PhoneHome
             this.btnSend.Text = "Send or Save";
             this.btnSend.UseVisualStyleBackColor = false;
             this.btnSend.Click += new EventHandler(this.SendOrSaveClick);
+            this.btnSend.MouseEnter += new EventHandler(this.MouseEnterButton);
+            this.btnSend.MouseLeave += new EventHandler(this.MouseLeaveButton);
             // 
             // pbLoading
             // 

@@ -1,0 +1,9 @@
+namespace Caldelia.Web.Api.Steam
+{
+    /// <summary>
+    /// Steam related outcome of an authorization.
+    /// </summary>
+    public enum SteamAuthResult
+    {
+    }
+}
