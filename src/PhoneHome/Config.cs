@@ -62,7 +62,7 @@ namespace PhoneHome
             string preferences = JsonConvert.SerializeObject(this, Formatting.Indented);
             Directory.CreateDirectory(Path.GetDirectoryName(PreferencesPath));
             using (var writer = new StreamWriter(PreferencesPath, false))
-                await writer.WriteAsync(preferences);
+                await writer.WriteAsync(preferences).ConfigureAwait(false);
         }
     }
 }

@@ -229,9 +229,8 @@ namespace PhoneHome
             fault.UserDescription = tbDescription.Text;
             ShowLoading(localizedString.GetLocString("sSending"));
 
-            // Preferences are saved and the current report is sent concurrently with the earlier
-            // reports.
-            var savePrefsTask = config.SavePreferencesAsync();
+            // The current report is sent concurrently with the earlier reports; the preferences
+            // are saved once those are dropped, so that the next start does not send them again.
             var sendFaultTask = fault.Send(config);
 
             if (config.SavedFaults != null && config.SavedFaults.Count > 0)
@@ -241,6 +240,7 @@ namespace PhoneHome
                 config.SavedFaults = null;
             }
 
+            var savePrefsTask = config.SavePreferencesAsync();
             await savePrefsTask;
             var result = await sendFaultTask;
             var resultString = result;
