@@ -210,7 +210,7 @@ namespace PhoneHome
         {
             fault.UserDescription = tbDescription.Text;
             ShowLoading(localizedString.GetLocString("sSaving"));
-            // The list is null after an earlier send cleared it.
+            // The list is null until preferences hold one.
             if (config.SavedFaults == null)
                 config.SavedFaults = new List<FaultReport> { fault };
             else
@@ -229,15 +229,15 @@ namespace PhoneHome
             fault.UserDescription = tbDescription.Text;
             ShowLoading(localizedString.GetLocString("sSending"));
 
-            // The current report is sent concurrently with the earlier reports; the preferences
-            // are saved once those are dropped, so that the next start does not send them again.
+            // The current report is sent concurrently with the earlier reports; the preferences are
+            // saved once the sent ones are dropped, so that the next start does not send them again.
             var sendFaultTask = fault.Send(config);
 
             if (config.SavedFaults != null && config.SavedFaults.Count > 0)
             {
                 await Task.WhenAll(config.SavedFaults.Select(x => x.Send(config)));
-                // Dropped once every earlier Send has completed.
-                config.SavedFaults = null;
+                // Once every earlier Send has completed, only the reports not sent are kept.
+                config.SavedFaults = config.SavedFaults.Where(x => !x.IsSent).ToList();
             }
 
             var savePrefsTask = config.SavePreferencesAsync();

@@ -131,17 +131,18 @@ namespace PhoneHome.Tests
             using (new FakeWebApi())
             {
                 var config = new Config();
-                Assert.Null(config.SavedFaults);
+                Assert.Empty(config.SavedFaults);
                 Assert.Equal("bob@example.com", config.UserEmail);
             }
         }
 
         [Fact]
-        public void FailedSendShowsTheProblemReporterLink()
+        public void FailedSendShowsTheProblemReporterLinkAndKeepsTheSavedReport()
         {
             using (var api = new FakeWebApi())
             using (var window = Open())
             {
+                window.config.SavedFaults = new List<FaultReport> { Report("saved steps") };
                 api.PostStatus = System.Net.HttpStatusCode.InternalServerError;
                 Find<Button>(window, "btnSend").PerformClick();
                 var link = Find<LinkLabel>(window, "linkCWBRN");
@@ -151,6 +152,8 @@ namespace PhoneHome.Tests
                 Assert.Equal("http://127.0.0.1:5391/problem-reporter", link.Text);
                 Assert.Equal("0", window.config.UserEmail);
             }
+            // The saved report was not received, so the next Send tries it again.
+            Assert.Equal("saved steps", new Config().SavedFaults.Single().UserDescription);
         }
 
         [Fact]
