@@ -121,7 +121,6 @@ namespace PhoneHome
                     httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
                     string faultAPI = "api/Fault-Report";
-                    var fileInfo = new FaultReportResult();
                     var faultReport = new Caldelia.Web.Api.FaultReporting.FaultReport()
                     {
                         CrashFile = CrashFileInBytes,
@@ -144,9 +143,9 @@ namespace PhoneHome
                         IsSent = true;
                         // IsSent is set before the body is read; if reading throws, the catch
                         // resets it.
-                        fileInfo = await resp.Content.ReadAsAsync<FaultReportResult>();
+                        var faultReportResult = await resp.Content.ReadAsAsync<FaultReportResult>();
 
-                        return fileInfo.Message;
+                        return faultReportResult.Message;
                     }
                     IsSent = false;
                     return "%sFailed%";

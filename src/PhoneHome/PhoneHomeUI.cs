@@ -240,10 +240,8 @@ namespace PhoneHome
                 config.SavedFaults = config.SavedFaults.Where(x => !x.IsSent).ToList();
             }
 
-            var savePrefsTask = config.SavePreferencesAsync();
-            await savePrefsTask;
-            var result = await sendFaultTask;
-            var resultString = result;
+            await config.SavePreferencesAsync();
+            var resultString = await sendFaultTask;
             string resultMessage = string.Empty;
             LinkLabel.Link link = new LinkLabel.Link();
             linkCWBRN.Links.Clear();
